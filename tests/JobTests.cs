@@ -5,7 +5,7 @@ using Xunit;
 
 // One class: PlayerPrefs and the scene are static.
 public class JobTests {
-	StringWriter output = new StringWriter();
+	StringWriter output;
 
 	// Sets what a button may change to values no button stores, and catches what plays.
 	void Reset () {
