@@ -129,7 +129,7 @@ public class Happy_level : MonoBehaviour
         PlayerPrefs.SetInt("bol", 0);
         print("asdhagsjajdhshdgjasdgjasgdasjdhgajdgjasd");
         GetComponent<AudioSource>().PlayOneShot(button_sound, 0.7f);
-        PlayerPrefs.SetInt("roundcount", 1);
+        PlayerPrefs.SetInt("roundcount", 0);
         PlayerPrefs.SetInt("Quest",8);
         Application.LoadLevel("Loading");
         counter = 8;

@@ -56,7 +56,7 @@ public class JobTests {
 			Reset();
 			Program.Run("L" + n);
 			Assert.Equal(n - 1, PlayerPrefs.GetInt("Quest"));
-			Assert.Equal(n == 9 ? 1 : 0, PlayerPrefs.GetInt("roundcount"));
+			Assert.Equal(0, PlayerPrefs.GetInt("roundcount"));
 			Assert.Equal(0, PlayerPrefs.GetInt("bol"));
 			Assert.Equal("Loading", Application.loadedLevelName);
 			Assert.Contains("PlayOneShot button 0.7", output.ToString());
